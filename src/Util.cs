@@ -49,7 +49,7 @@ namespace SIS
             string[] tokens = texto.Split();
 
             //remover stopwords
-            IEnumerable<string> diff = tokens.Except(arrStopWords, StringComparer.InvariantCultureIgnoreCase);
+            IEnumerable<string> diff = tokens.Where(t => !arrStopWords.Contains(t, StringComparer.InvariantCultureIgnoreCase));
             textoFinal = string.Join(" ", diff);
 
             return textoFinal;
@@ -199,8 +199,11 @@ namespace SIS
                 + objContadorSentimento.Surpresa 
                 + objContadorSentimento.Tristeza;
 
-            // When no word matched, the total is 0 and each share is 0/0, which is NaN rather than
-            // an exception, so every Percentual is NaN.
+            // When no word matched, every count is 0: dividing by 1 instead of 0 makes every share
+            // 0 rather than NaN (0/0).
+            if (totalSentimentosEncontrados == 0)
+                totalSentimentosEncontrados = 1;
+
             objContadorSentimento.PercentualAlegria = (objContadorSentimento.Alegria / totalSentimentosEncontrados) * 100;
             objContadorSentimento.PercentualDesgosto = (objContadorSentimento.Desgosto / totalSentimentosEncontrados) * 100;
             objContadorSentimento.PercentualMedo = (objContadorSentimento.Medo / totalSentimentosEncontrados) * 100;

@@ -38,6 +38,6 @@ public class FormPrincipalTests
         List<string> texto = new List<string> { "feliz", "feliz", "alegre", "medo" };
 
         Assert.Equal(new double[] { 67, 0, 33, 0, 0, 0 }, Util.RetornarPercentualPorSentimento(texto, sentimentos, false).Select(p => p.Percentual));
-        Assert.All(Util.RetornarPercentualPorSentimento(new List<string> { "casa" }, sentimentos, false), p => Assert.True(double.IsNaN(p.Percentual)));
+        Assert.All(Util.RetornarPercentualPorSentimento(new List<string> { "casa" }, sentimentos, false), p => Assert.Equal(0, p.Percentual));
     }
 }
