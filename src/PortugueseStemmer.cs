@@ -50,12 +50,12 @@ namespace SIS
         #endregion
 
         #region function
-        public override string[] GetSteamWords(string[] words)
+        public override string[] GetStemWords(string[] words)
         {
-            return words.Select(GetSteamWord).ToArray();
+            return words.Select(GetStemWord).ToArray();
         }
 
-        public override string GetSteamWord(string word)
+        public override string GetStemWord(string word)
         {
             string w = word.ToLowerInvariant().Replace("ã", "a~").Replace("õ", "o~");
 

@@ -18,9 +18,9 @@ namespace SIS
         #endregion
 
         #region abstract function
-        public abstract string[] GetSteamWords(string[] words);
+        public abstract string[] GetStemWords(string[] words);
 
-        public abstract string GetSteamWord(string word);
+        public abstract string GetStemWord(string word);
 
         #endregion
 

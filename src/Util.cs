@@ -102,7 +102,7 @@ namespace SIS
             List<string> palavrasTristeza = new List<string>();
             List<string> palavrasTextoTokenizado= new List<string>();
 
-            IStemmer steemer = new PortugueseStemmer();
+            IStemmer stemmer = new PortugueseStemmer();
 
             // Without stemming the lists are used by reference, not copied, so nothing below may
             // modify them.
@@ -121,25 +121,25 @@ namespace SIS
                 // With stemming, both the emotion lists and the text must be stemmed the same way,
                 // or stems would be compared against whole words.
                 foreach (string s in objSentimentos.Alegria.Palavras)
-                    palavrasAlegria.Add(steemer.GetSteamWord(s));
+                    palavrasAlegria.Add(stemmer.GetStemWord(s));
 
                 foreach (string s in objSentimentos.Desgosto.Palavras)
-                    palavrasDesgosto.Add(steemer.GetSteamWord(s));
+                    palavrasDesgosto.Add(stemmer.GetStemWord(s));
 
                 foreach (string s in objSentimentos.Medo.Palavras)
-                    palavrasMedo.Add(steemer.GetSteamWord(s));
+                    palavrasMedo.Add(stemmer.GetStemWord(s));
 
                 foreach (string s in objSentimentos.Raiva.Palavras)
-                    palavrasRaiva.Add(steemer.GetSteamWord(s));
+                    palavrasRaiva.Add(stemmer.GetStemWord(s));
 
                 foreach (string s in objSentimentos.Surpresa.Palavras)
-                    palavrasSurpresa.Add(steemer.GetSteamWord(s));
+                    palavrasSurpresa.Add(stemmer.GetStemWord(s));
 
                 foreach (string s in objSentimentos.Tristeza.Palavras)
-                    palavrasTristeza.Add(steemer.GetSteamWord(s));
+                    palavrasTristeza.Add(stemmer.GetStemWord(s));
                 
                 foreach (string s in textoTokenizado)
-                    palavrasTextoTokenizado.Add(steemer.GetSteamWord(s));
+                    palavrasTextoTokenizado.Add(stemmer.GetStemWord(s));
             }
 
 
