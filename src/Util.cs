@@ -37,12 +37,9 @@ namespace SIS
         /// </summary>
         public static string RemoverStopWords(string texto)
         {
-            StringBuilder sb = new StringBuilder();
-
             // The stop-word list is re-read from disk on every call; a missing file throws instead
             // of returning the text unchanged.
             string[] arrStopWords = System.IO.File.ReadAllLines(Application.StartupPath + @"\AppData\StopWords.txt");
-            string textoFinal = String.Empty;
             
             // Split() with no arguments splits on any whitespace, so runs of spaces yield empty
             // tokens that survive into the joined result.
@@ -50,9 +47,8 @@ namespace SIS
 
             //remover stopwords
             IEnumerable<string> diff = tokens.Where(t => !arrStopWords.Contains(t, StringComparer.InvariantCultureIgnoreCase));
-            textoFinal = string.Join(" ", diff);
 
-            return textoFinal;
+            return string.Join(" ", diff);
         }
 
         /// <summary>
